@@ -1,0 +1,78 @@
+/*
+ * Keeps one run's settings, position and tallies as plain mutable properties that callers read and
+ * write directly. No logic ties them together: only the constructor sets starting values, and only
+ * SetData swaps the result and log lists while stamping the time.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace Obsalin
+{
+    public class AppSession
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { set; get; }
+        public string Category { set; get; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+        public AppSettings Cfg { get; set; }       
+        public List<LeadTarget> Targets { get; set; }
+
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+        public DateTime LastUpdate { get; set; }
+
+        /// <summary>
+        /// Every list starts empty rather than null, so callers can add to them at once; paging and
+        /// ScrollKe both start at 1, TargetLimit at 10, flags false, counters zero, and LastUpdate
+        /// uses UTC.
+        /// </summary>
+        public AppSession(string code, string name, AppSettings cfg) {
+            Code = code;
+            Name = name;
+            LastProcess = "";
+            SearchKeyword = "";
+            Category = "";
+            TargetLimit = 10;
+            IsDebug = false;
+            IsLoadImage = false;
+            Page = 1;
+            ScrollKe = 1;
+            IsProcessing = false;
+            IsStopScroll = false;
+            Cfg = cfg;
+            Targets = new List<LeadTarget>();
+            Results = new List<Lead>();
+            Logs = new List<Log>();
+            ListIds = new List<string>();
+            ListIdsStr = new List<string>();
+            JmlInsert = 0;
+            JmlUpdate = 0;
+            JmlIgnored = 0;
+            LastUpdate = DateTime.UtcNow;
+        }
+
+        /// <summary>
+        /// Stores the given list references themselves, not copies, and accepts null unchanged;
+        /// ListIds, ListIdsStr, Targets and the Jml counters are left untouched.
+        /// </summary>
+        public void SetData(List<Lead> results ,List<Log> logs)
+        {
+            Results = results;
+            Logs = logs;
+            LastUpdate = DateTime.UtcNow;
+        }
+    }
+}
