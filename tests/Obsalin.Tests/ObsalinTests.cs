@@ -66,7 +66,7 @@ public class ObsalinTests
 	[Fact]
 	public void ProfileJsonFillsEveryField()
 	{
-		string json = "{\"data\":{\"about\":\"a\",\"anonymous\":true,\"has_phone\":true,\"id\":42,\"images\":[{\"url\":\"x\"},{}],\"is_banned\":true,\"is_business\":true,\"is_phone_visible\":true,\"lang\":\"id\",\"locations\":[{\"city\":\"B\"}],\"name\":\"Ani\",\"name_provided\":true,\"phone\":\"0812\",\"showroom_address\":{\"street\":\"s\"},\"verification_status\":\"ok\"}}";
+		string json = "{\"data\":{\"about\":\"a\",\"anonymous\":true,\"has_phone\":true,\"id\":42,\"images\":[{\"url\":\"x\"},{}],\"is_banned\":true,\"is_business\":true,\"is_phone_visible\":true,\"lang\":\"id\",\"locations\":[{\"city\":\"B\"}],\"name\":\"Seller\",\"name_provided\":true,\"phone\":\"0812\",\"showroom_address\":{\"street\":\"s\"},\"verification_status\":\"ok\"}}";
 		OlxUserData data = JsonConvert.DeserializeObject<OlxUser>(json).data;
 		Assert.Equal("a", data.about);
 		Assert.True(data.anonymous && data.has_phone && data.is_banned && data.is_business && data.is_phone_visible && data.name_provided);
@@ -74,7 +74,7 @@ public class ObsalinTests
 		Assert.Equal(2, data.images.Length);
 		Assert.Equal("id", data.lang);
 		Assert.Contains("\"city\"", data.locations.ToString());
-		Assert.Equal("Ani", data.name);
+		Assert.Equal("Seller", data.name);
 		Assert.Equal("0812", data.phone);
 		Assert.NotNull(data.showroom_address);
 		Assert.Equal("ok", data.verification_status);
